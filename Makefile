@@ -2,7 +2,7 @@ all: src/bin/Program.dll src/App_Data/School.db
 
 src/bin/Program.dll: src/*.cs
 	mkdir -p src/bin
-	mcs -t:library -out:$@ -r:System.Data -r:System.Web -r:System.Configuration -r:Mono.Data.Sqlite $^
+	mcs -t:library -out:$@ -r:System.Data,System.Web,System.Configuration,Mono.Data.Sqlite $^
 
 src/App_Data/School.db: src/App_Data/School.sql
 	rm -f $@
