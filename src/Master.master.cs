@@ -37,10 +37,10 @@ public class MasterPageManager : System.Web.UI.MasterPage {
             switch (Session["type"].ToString())
             {
                 case "Admin":
-                    DataSetTableAdapters.AdminTableAdapter s_1 = new DataSetTableAdapters.AdminTableAdapter();
+                    DataSetTableAdapters.AdminTableAdapter admin = new DataSetTableAdapters.AdminTableAdapter();
                     // Session["user"] holds the signed-in person's ID; this assumes it is set
                     // whenever "type" is, since ToString on a missing value throws.
-                    System.Data.DataTable taByID = s_1.GetDataByID(Session["user"].ToString());
+                    System.Data.DataTable taByID = admin.GetDataByID(Session["user"].ToString());
                     // Rows[0] throws IndexOutOfRangeException if the ID matches no row, so the
                     // lookup must find at least one record.
                     System.Data.DataRow row_1 = taByID.Rows[0];
@@ -49,14 +49,14 @@ public class MasterPageManager : System.Web.UI.MasterPage {
                     break;
                 case "Teacher":
                     DataSetTableAdapters.TeacherTableAdapter teacher = new DataSetTableAdapters.TeacherTableAdapter();
-                    System.Data.DataTable courses = teacher.GetDatabyTeid(Session["user"].ToString());
-                    System.Data.DataRow row2 = courses.Rows[0];
+                    System.Data.DataTable tData = teacher.GetDatabyTeid(Session["user"].ToString());
+                    System.Data.DataRow row2 = tData.Rows[0];
                     lblName.Text = row2["Te_name"].ToString();
                     break;
 
                 case "Student":
-                    DataSetTableAdapters.StudentTableAdapter ss = new DataSetTableAdapters.StudentTableAdapter();
-                    System.Data.DataTable sData = ss.GetDataByID(Session["user"].ToString());
+                    DataSetTableAdapters.StudentTableAdapter student = new DataSetTableAdapters.StudentTableAdapter();
+                    System.Data.DataTable sData = student.GetDataByID(Session["user"].ToString());
                     System.Data.DataRow row3 = sData.Rows[0];
                     lblName.Text = row3["S_name"].ToString();
                     break;
